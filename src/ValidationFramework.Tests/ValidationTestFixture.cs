@@ -149,6 +149,8 @@ namespace ValidationFramework.Tests
 		[Test]
 		public void TestRegex()
 		{
+			Assert.IsFalse(Validation.IsRegexValid("abc", @"\d+"), "should fail regex validation");
+			Assert.IsTrue(Validation.IsRegexValid("abc123", @"\d+"), "should pass regex validation");
 		}
 	}
 }

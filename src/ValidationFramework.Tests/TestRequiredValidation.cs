@@ -67,6 +67,7 @@ namespace ValidationFramework.Tests
 		public void TestStringRequiredEmpty()
 		{
 			RequiredItem item = new RequiredItem();
+			item.StringData = String.Empty;
 			string val = GetErrorMessage("StringData", item);
 
 			Assert.IsFalse(String.IsNullOrEmpty(val), "StringData should pass required validation");

@@ -13,13 +13,12 @@ namespace ValidationFramework.Tests
 		/// A length rule on an int property is expected to raise ArgumentException when validated.
 		/// </summary>
 		[Test]
-		[ExpectedException(typeof(ArgumentException))]
 		public void TestIntLength()
 		{
 			LengthItem item = new LengthItem();
 			ValidationManager mgr = new ValidationManager(item);
 			item.IntData = 21;
-			mgr.Validate("IntData");
+			Assert.Throws<ArgumentException>(() => mgr.Validate("IntData"));
 		}
 
 		[Test]
